@@ -16,8 +16,7 @@ public class RetrieveScore : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        
-	
+        UnityEngine.Social.localUser.Authenticate(ProcessAuthentication);
 	}
 	
 	/// <summary>
@@ -42,6 +41,8 @@ public class RetrieveScore : MonoBehaviour {
                 else
                     Debug.Log("No scores have been loaded.");
             });
+            ReportScore(scoreLong, leaderboardID);
+            DoLeaderboard();
 
         }
         else
