@@ -68,8 +68,12 @@ public class Pause : MonoBehaviour {
 			}
 			
 		if(showGraphicsDropDown){
-				
-		
+				// One button a quality level, stacked under Quit Game.
+				for(int i = 0; i < QualitySettings.names.Length; i++){
+					if(GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 100 + i * 50, 250, 50), QualitySettings.names[i])){
+						QualitySettings.SetQualityLevel(i);
+					}
+				}
 			}
 			
 			if(GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 50, 250, 50), "Quit Game")){
