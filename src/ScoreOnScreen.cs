@@ -161,6 +161,8 @@ public class ScoreOnScreen : MonoBehaviour {
                 // ball 4.
                 if(score1.text.Contains("X"))
                 {total1.text = null;}
+                if(score2.text.Contains("/"))
+                {total1.text =(int.Parse(score3.text)+10).ToString() ;}
             }           
         
         }//[3]    
@@ -176,6 +178,8 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score4.text = (Counting.counts1).ToString();
                 total2.text = Counting.counts1.ToString();
+                // A strike followed by two gutter balls scores 10.
+                if(score1.text.Contains("X")) {total1.text = "10";}
 
             }
             else if (Counting.counts1 >= 1 && Newthrow.thrown == true)
@@ -290,6 +294,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score6.text = Counting.counts2.ToString();
                 total3.text = Counting.counts2.ToString();
+                if(score3.text.Contains("X")) {total2.text = (int.Parse(total1.text)+10).ToString();}
                 
 
             }
@@ -386,6 +391,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score8.text = (Counting.counts3).ToString();
                 total4.text = Counting.counts3.ToString();
+                if(score5.text.Contains("X")) {total3.text = (int.Parse(total2.text)+10).ToString();}
 
 
             }
@@ -492,7 +498,7 @@ public class ScoreOnScreen : MonoBehaviour {
                 if(score7.text.Contains("X"))
                 {
                     // A strike in frame 4 followed by an open frame adds both balls of frame 5.
-                    total4.text = (int.Parse(total3.text)+int.Parse(score9.text)+int.Parse(score10.text)).ToString();
+                    total4.text = (int.Parse(total3.text)+int.Parse(score9.text)+int.Parse(score10.text)+10).ToString();
                 }
 
             }
@@ -604,6 +610,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score12.text = Counting.counts5.ToString();
                 total6.text = Counting.counts5.ToString();
+                if(score9.text.Contains("X")) {total5.text = (int.Parse(total4.text)+10).ToString();}
                 if(score10.text.Contains("/"))
                 {
                     total5.text = (int.Parse(total4.text)+int.Parse(score11.text)+10).ToString() ;
@@ -706,6 +713,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score14.text = Counting.counts6.ToString();
                 total7.text = Counting.counts6.ToString();
+                if(score11.text.Contains("X")) {total6.text = (int.Parse(total5.text)+10).ToString();}
                 
             }
             else if (Counting.counts6 >= 1 && Newthrow.thrown == true)
@@ -802,6 +810,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score16.text = Counting.counts7.ToString();
                 total8.text = Counting.counts7.ToString();
+                if(score13.text.Contains("X")) {total7.text = (int.Parse(total6.text)+10).ToString();}
 
             }
             else if (Counting.counts7 >= 1 && Newthrow.thrown == true)
@@ -899,6 +908,7 @@ public class ScoreOnScreen : MonoBehaviour {
             {
                 score18.text = Counting.counts8.ToString() ;
                 total9.text = Counting.counts8.ToString() ;
+                if(score15.text.Contains("X")) {total8.text = (int.Parse(total7.text)+10).ToString();}
             }
             else if (Counting.counts8 >= 1 && Newthrow.thrown == true)
             {
@@ -940,7 +950,7 @@ public class ScoreOnScreen : MonoBehaviour {
                 {
                     total8.text =(int.Parse(total7.text)+ int.Parse( score19.text)+ 20).ToString() ;
                 }
-                if(score18.text.Contains("/"))
+                if(score18.text.Contains("/")||score17.text.Contains("X"))
                 {
                     total9.text = (int.Parse(total8.text)+int.Parse(score19.text)+10).ToString() ;
                 }
@@ -1011,15 +1021,15 @@ public class ScoreOnScreen : MonoBehaviour {
                 else if (Counting.counts10 == 0 && Newthrow.thrown == true)
                 {
                     score20.text = Counting.counts10.ToString();
+                    if(score17.text.Contains("X"))
+                    {
+                        total9.text = (int.Parse(total8.text) + Counting.counts9 + Counting.counts10+10).ToString();
+
+                    }
                     // The tenth frame is summed from the raw counters, not from the cells, because
                     // a cell may hold X. For example, 10 + 3 on top of a previous total of 150
                     // gives 163.
                     total10.text =(Counting.counts9+Counting.counts10+int.Parse(total9.text)).ToString() ;
-                    if(score17.text.Contains("X"))
-                    {
-                        total9.text = (int.Parse(total8.text) + Counting.counts9 + Counting.counts10).ToString();
-
-                    }
 
 
                 }
