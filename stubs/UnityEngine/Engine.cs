@@ -86,7 +86,8 @@ namespace UnityEngine
 			now = fixedTimeLeft = 0;
 			levelToLoad = -1;
 			quit = false;
-			guiClick = null;
+			guiClick = lastLine = null;
+			repeats = 0;
 			Time.timeScale = 1f;
 			AudioListener.volume = 1f;
 			QualitySettings.SetQualityLevel (QualitySettings.defaultLevel);
