@@ -23,11 +23,6 @@ namespace UnityEngine
 		{
 			return new Vector2 (v.x, v.y);
 		}
-
-		public override string ToString ()
-		{
-			return string.Format ("({0:0.##}, {1:0.##})", x, y);
-		}
 	}
 
 	public struct Vector3
@@ -77,11 +72,6 @@ namespace UnityEngine
 		public static Vector3 operator / (Vector3 v, float d)
 		{
 			return new Vector3 (v.x / d, v.y / d, v.z / d);
-		}
-
-		public override string ToString ()
-		{
-			return string.Format ("({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
 		}
 	}
 

@@ -3,7 +3,6 @@
 // board id; ShowLeaderboardUI logs the boards.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms
@@ -66,7 +65,7 @@ namespace UnityEngine
 
 		static IScore[] Scores (string board)
 		{
-			return boards.TryGetValue (board, out List<Score> scores) ? scores.OrderByDescending (s => s.value).ToArray () : new IScore[0];
+			return boards.TryGetValue (board, out List<Score> scores) ? scores.ToArray () : new IScore[0];
 		}
 
 		sealed class LocalUser : ILocalUser
