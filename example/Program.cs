@@ -132,7 +132,7 @@ namespace Example
 		{
 			GameObject[] standing = new GameObject[0];
 			foreach (GameObject[] rack in Scenes.racks) {
-				GameObject[] up = rack.Where (pin => pin && pin.activeInHierarchy && pin.transform.eulerAngles.x == 0f).ToArray ();
+				GameObject[] up = rack.Where (Standing).ToArray ();
 				if (up.Length > 0)
 					standing = up;
 			}
@@ -141,6 +141,11 @@ namespace Example
 			foreach (GameObject pin in standing.Take (n))
 				pin.transform.eulerAngles = new Vector3 (90f, 0f, 0f);
 			Engine.Frame (Engine.fixedDeltaTime);
+		}
+
+		static bool Standing (GameObject pin)
+		{
+			return pin && pin.activeInHierarchy && pin.transform.eulerAngles.x == 0f;
 		}
 
 		static string Cell (Text cell)
@@ -157,7 +162,7 @@ namespace Example
 			Console.WriteLine ("scene " + Application.loadedLevel + " " + Engine.SceneName (Application.loadedLevel) + " at " + Engine.time.ToString ("0.00", CultureInfo.InvariantCulture) + " s; objects: " + string.Join (", ", roots));
 			if (Scenes.ball) {
 				Console.WriteLine ("Count " + Newthrow.Count + ", thrown " + Newthrow.thrown + ", standing pins " +
-					Scenes.racks.Sum (rack => rack.Count (pin => pin && pin.activeInHierarchy && pin.transform.eulerAngles.x == 0f)));
+					Scenes.racks.Sum (rack => rack.Count (Standing)));
 				List<string> frames = new List<string> ();
 				for (int f = 0; f < 10; f++)
 					frames.Add (Cell (Scenes.cells [2 * f]) + " " + Cell (Scenes.cells [2 * f + 1]) + (f == 9 ? " " + Cell (Scenes.cells [20]) : ""));
