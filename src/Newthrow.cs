@@ -45,6 +45,9 @@ public class Newthrow : MonoBehaviour
 		Counting.counts9 = 0;
 		Counting.counts10 = 0;
 		Counting.counts11 = 0;
+		ScoreOnScreen.ForText20 = true;
+		ScoreOnScreen.instance21 = false;
+		ScoreOnScreen.scoreFor21 = false;
 		rigidbody.freezeRotation = false;
 	}
 	// Use this for initialization

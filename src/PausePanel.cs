@@ -28,8 +28,9 @@ public class PausePanel : MonoBehaviour {
 	void Start()
 	{
 		// Time.timeScale is global and survives a scene load, so a restart or menu return made
-		// while paused would otherwise start frozen.
+		// while paused would otherwise start frozen; scorecount likewise, inside the score lock.
 		Time.timeScale = 1f;
+		scorecount = true;
 		anim = pauseMenuPanel.GetComponent<Animator>();
         anim2 = Last3Throw.GetComponent<Animator>();
 		anim3=PinsClear.GetComponent<Animator>();

@@ -1080,8 +1080,8 @@ public class ScoreOnScreen : MonoBehaviour {
                 if (Newthrow.thrown == false)
                 {
                     // Once this path is taken, ForText20 stays false, so later Updates for ball 20
-                    // keep using counts9 even if counts9 changes afterwards. Being static, it is
-                    // not reset when the scene reloads.
+                    // keep using counts9 even if counts9 changes afterwards, until Newthrow.Awake
+                    // sets it back for the next game.
                     ForText20 = false;
                     score20.text = null;
 

@@ -20,9 +20,6 @@ namespace Tests
 		public static string Start (params string[] commands)
 		{
 			Engine.Reset ();
-			ScoreOnScreen.ForText20 = true;
-			ScoreOnScreen.instance21 = ScoreOnScreen.scoreFor21 = false;
-			PausePanel.scorecount = true;
 			Gameoverscript.HighestScoreNew = 0;
 			Console.SetOut (output = new StringWriter ());
 			Example.Program.Start ();
