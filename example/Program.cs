@@ -148,7 +148,10 @@ namespace Example
 			return pin && pin.activeInHierarchy && pin.transform.eulerAngles.x == 0f;
 		}
 
-		static string Cell (Text cell)
+		/// <summary>
+		/// A score card cell as shown: "." while it is blank.
+		/// </summary>
+		public static string Cell (Text cell)
 		{
 			return cell.text == "" ? "." : cell.text;
 		}

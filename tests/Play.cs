@@ -55,12 +55,12 @@ namespace Tests
 
 		public static string Balls
 		{
-			get { return string.Join (" ", Example.Scenes.cells.Select (c => c.text == "" ? "." : c.text)); }
+			get { return string.Join (" ", Example.Scenes.cells.Select (Example.Program.Cell)); }
 		}
 
 		public static string Totals
 		{
-			get { return string.Join (" ", Example.Scenes.totals.Select (c => c.text == "" ? "." : c.text)); }
+			get { return string.Join (" ", Example.Scenes.totals.Select (Example.Program.Cell)); }
 		}
 
 		public static T Find<T> (string name) where T : Component
