@@ -195,6 +195,8 @@ public class Score10 : MonoBehaviour {
         {
             if ((Counting.counts9 == 10 && !ScoreOnScreen.ForText20) || (Counting.counts10 == 10) )//for strike 
                 return;
+            Animate1.text = ScoreOnScreen.throwcount20.ToString() + " Pins";
+            animator.SetTrigger("Pins");
             pinsAnimBool = false;
         }
         else if (Newthrow.Count == 20)

@@ -126,7 +126,7 @@ public class ScoreOnScreen : MonoBehaviour {
             }
             // Keeps this frame's second-ball value in a static field, where code in other classes
             // can read it.
-            throwcount2 = int.Parse(score2.text);
+            int.TryParse(score2.text, out throwcount2);
         }//[2]
          
         else if(Newthrow.Count==2)
@@ -196,7 +196,7 @@ public class ScoreOnScreen : MonoBehaviour {
                 // The cell total2 still holds only this frame's pins at this point, so the strike
                 // in frame 1 becomes 10 plus those pins. For example, 3+4 gives 17, before total2
                 // adds total1 below.
-                if (score1.text.Contains("X"))
+                if (score1.text.Contains("X")&&total2.text!="")
                 {
                     total1.text = (int.Parse( total2.text) + 10).ToString();
                     score2.text = null;
@@ -206,13 +206,15 @@ public class ScoreOnScreen : MonoBehaviour {
 
             }
             // A frame's running total is its own pins plus the previous running total. For
-            // example, a previous total of 20 and 7 pins here gives 27. This line parses both
-            // cells, so they must hold numbers at this point.
-            total2.text = (int.Parse( total2.text) + int.Parse( total1.text)).ToString() ;
+            // example, a previous total of 20 and 7 pins here gives 27. It is added only when
+            // total2 holds a number, after an open frame; a spare or a ball not yet thrown leaves
+            // it blank.
+            if (total2.text != "")
+                total2.text = (int.Parse( total2.text) + int.Parse( total1.text)).ToString() ;
             // A strike in frame 1 scores 10 plus the two balls of frame 2. For example, 3 and 4
             // give 17.
-            if(score1.text.Contains("X")){total1.text = (int.Parse(score3.text) + int.Parse(score4.text)+10).ToString();}
-            throwcount4 = int.Parse(score4.text);
+            if(score1.text.Contains("X")&&total2.text!=""){total1.text = (int.Parse(score3.text) + int.Parse(score4.text)+10).ToString();}
+            int.TryParse(score4.text, out throwcount4);
         }//[4]
 
         else if(Newthrow.Count==4)
@@ -309,7 +311,7 @@ public class ScoreOnScreen : MonoBehaviour {
                         total2.text = (int.Parse(total1.text)+20).ToString();
                     }
                 }
-                if (score3.text.Contains("X")&&total3.text!=null)
+                if (score3.text.Contains("X")&&total3.text!="")
                 {
                     // A strike in frame 2 scores 10 plus both balls of frame 3, added onto frame
                     // 1's total.
@@ -319,8 +321,9 @@ public class ScoreOnScreen : MonoBehaviour {
 
 
             }
-            total3.text = (int.Parse(total3.text) + int.Parse(total2.text)).ToString();
-            throwcount6 = int.Parse(score6.text);
+            if (total3.text != "")
+                total3.text = (int.Parse(total3.text) + int.Parse(total2.text)).ToString();
+            int.TryParse(score6.text, out throwcount6);
         }//[6]
 
         else if(Newthrow.Count==6)
@@ -415,8 +418,9 @@ public class ScoreOnScreen : MonoBehaviour {
                 
 
             }
-            total4.text=(int.Parse(total4.text)+int.Parse(total3.text)).ToString() ;
-            throwcount8 = int.Parse(score8.text);
+            if (total4.text != "")
+                total4.text=(int.Parse(total4.text)+int.Parse(total3.text)).ToString() ;
+            int.TryParse(score8.text, out throwcount8);
         }//[8]
         
         if (Newthrow.Count==8)
@@ -518,7 +522,7 @@ public class ScoreOnScreen : MonoBehaviour {
 
 
                 }
-                if(score7.text.Contains("X"))
+                if(score7.text.Contains("X")&&total5.text!="")
                 {
                     // Here total5 holds only frame 5's pins, so this sum is the bonus for the
                     // strike in frame 4.
@@ -528,8 +532,9 @@ public class ScoreOnScreen : MonoBehaviour {
 
 
             }
-            total5.text = (int.Parse(total5.text) + int.Parse(total4.text)).ToString();
-            throwcount10 = int.Parse(score10.text);
+            if (total5.text != "")
+                total5.text = (int.Parse(total5.text) + int.Parse(total4.text)).ToString();
+            int.TryParse(score10.text, out throwcount10);
         }//10
 
         else if(Newthrow.Count==10)
@@ -638,8 +643,9 @@ public class ScoreOnScreen : MonoBehaviour {
 
                 }
             }
-            total6.text = (int.Parse(total6.text) + int.Parse(total5.text)).ToString();
-            throwcount12 = int.Parse(score12.text);
+            if (total6.text != "")
+                total6.text = (int.Parse(total6.text) + int.Parse(total5.text)).ToString();
+            int.TryParse(score12.text, out throwcount12);
         }//12
 
         else if (Newthrow.Count==12)
@@ -735,8 +741,9 @@ public class ScoreOnScreen : MonoBehaviour {
                 }
                 
             }
-            total7.text = (int.Parse(total7.text) + int.Parse(total6.text)).ToString();
-            throwcount14 = int.Parse(score14.text);
+            if (total7.text != "")
+                total7.text = (int.Parse(total7.text) + int.Parse(total6.text)).ToString();
+            int.TryParse(score14.text, out throwcount14);
         }//14
 
         else if (Newthrow.Count==14)
@@ -833,8 +840,9 @@ public class ScoreOnScreen : MonoBehaviour {
                 }
 
             }
-            total8.text = (int.Parse(total8.text) + int.Parse(total7.text)).ToString();
-            throwcount16 = int.Parse(score16.text);
+            if (total8.text != "")
+                total8.text = (int.Parse(total8.text) + int.Parse(total7.text)).ToString();
+            int.TryParse(score16.text, out throwcount16);
         }//16
 
         else if (Newthrow.Count==16)
@@ -923,7 +931,7 @@ public class ScoreOnScreen : MonoBehaviour {
                         total8.text = (int.Parse(total7.text) + 20 ).ToString() ;
                     }
                 }
-                if (score15.text.Contains("X"))
+                if (score15.text.Contains("X")&&total9.text!="")
                 {
                     total8.text =(int.Parse(score17.text)+int.Parse(score18.text)+int.Parse(total7.text)+10).ToString() ;
                 }
@@ -934,8 +942,9 @@ public class ScoreOnScreen : MonoBehaviour {
                 }
 
             }
-            total9.text=(int.Parse(total9.text)+int.Parse(total8.text)).ToString() ;
-            throwcount18 = int.Parse(score18.text);
+            if (total9.text != "")
+                total9.text=(int.Parse(total9.text)+int.Parse(total8.text)).ToString() ;
+            int.TryParse(score18.text, out throwcount18);
         }//18
         else if (Newthrow.Count==18)
         {
@@ -1068,7 +1077,7 @@ public class ScoreOnScreen : MonoBehaviour {
 
                     }
                 }
-                throwcount20 = int.Parse(score20.text);
+                int.TryParse(score20.text, out throwcount20);
 
 
 
@@ -1111,7 +1120,7 @@ public class ScoreOnScreen : MonoBehaviour {
                             total9.text = (int.Parse(total8.text) + 20).ToString();
                         }
                     }
-                    if(score17.text.Contains("X"))
+                    if(score17.text.Contains("X")&&!score20.text.Contains("/"))
                     {
                         // A strike in frame 9 gets both tenth-frame balls plus 10. For example, 4
                         // and 5 give total8 + 19.
@@ -1128,7 +1137,7 @@ public class ScoreOnScreen : MonoBehaviour {
                     }
 
                 }
-                throwcount20 = int.Parse(score20.text);
+                int.TryParse(score20.text, out throwcount20);
             }
           
         }
