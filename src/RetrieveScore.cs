@@ -69,6 +69,11 @@ public class RetrieveScore : MonoBehaviour {
     }
     void DidLoadLeaderboard(bool result)
     {
+        if (!result)
+        {
+            Debug.Log("Failed to load leaderboard scores");
+            return;
+        }
         Debug.Log("Received " + m_Leaderboard.scores.Length + " scores");
         foreach (UnityEngine.SocialPlatforms.IScore score in m_Leaderboard.scores)
         {
