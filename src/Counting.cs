@@ -42,7 +42,7 @@ public class Counting : MonoBehaviour
 	public GameObject pins11;
 	public GameObject pins12;
 	Vector3 pos;
-	bool scr = true;
+	bool uncounted = true;
 	
 	void Awake ()
 	{
@@ -90,7 +90,7 @@ public class Counting : MonoBehaviour
 	// colliding with the pins method
 	void PinsMethod ()
 	{
-		if (scr && Newthrow.thrown) // if scr is true and a throw is made
+		if (uncounted && Newthrow.thrown) // if this pin is not counted yet and a throw is made
 		{
 			gameObject.rigidbody.isKinematic = false; // making pins non- kinematic for them to react with physics
 			if (PausePanel.scorecount) // only if scorecount is true
@@ -106,124 +106,124 @@ public class Counting : MonoBehaviour
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 1)
 					{
 						counts++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 2) 
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts1++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 3)
 					{
 						counts1++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 4)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts2++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 5)
 					{
 						counts2++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 6)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts3++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 7)
 					{
 						counts3++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 8)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts4++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 9)
 					{
 						counts4++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 10)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts5++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 11)
 					{
 						counts5++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 12)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts6++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 13)
 					{
 						counts6++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 14)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts7++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 15)
 					{
 						counts7++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 16)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts8++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 17)
 					{
 						counts8++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 18)
 					{
 						Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 						counts9++; // increasing count
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 19)
@@ -238,7 +238,7 @@ public class Counting : MonoBehaviour
 							Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 							counts9++; // increasing count
 						}
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 					if (Newthrow.Count == 20)
@@ -253,7 +253,7 @@ public class Counting : MonoBehaviour
 							Invoke ("DestroyPins",9.9f); // invoking destroypins after 9.9 seconds
 							counts10++; // increasing count
 						}
-						scr = false; // making scr false to prevent further counting
+						uncounted = false; // making uncounted false to prevent further counting
 						SetCountText (); // calling setcounttext
 					}
 				}
@@ -296,10 +296,10 @@ public class Counting : MonoBehaviour
 		}
 	}
 
-	// method to destroy the male pins
+	// method to destroy the standing pins
 	void DestroyMethod ()
 	{
-		Destroy (gameObject); // destroy the male pins
+		Destroy (gameObject); // destroy the standing pins
 	}
 	
 	// method invoked for the 19 throw
@@ -307,7 +307,7 @@ public class Counting : MonoBehaviour
 	{
 		if (ScoreOnScreen.instance21 || counts10 == 10) // if 21 score added or counts10 = 10
 		{
-			Destroy (gameObject); // destroy the male pins
+			Destroy (gameObject); // destroy the standing pins
 			pins10.SetActive (true); // instantiating the pins10 gameobject
 		}
 	}
