@@ -216,7 +216,7 @@ public class PausePanel : MonoBehaviour {
 	/// Guards the final frame so each throw schedules its clear only once; it is set back to true
 	/// while the next ball is not yet thrown.
 	/// </summary>
-	bool y = true;
+	bool lastFrameClearArmed = true;
 	/// <summary>
 	/// Touch positions are in screen pixels, so this is a pixel distance.
 	/// </summary>
@@ -308,12 +308,12 @@ public class PausePanel : MonoBehaviour {
 			if(!Newthrow.thrown)
 			{
 				anim3.Play("PinsIdleAnim");
-				y=true;
+				lastFrameClearArmed=true;
 			}
 			//clear
-			else if(Newthrow.thrown && y && Counting.counts9==10)
+			else if(Newthrow.thrown && lastFrameClearArmed && Counting.counts9==10)
 			{
-				y=false;
+				lastFrameClearArmed=false;
 				// The clear fires at 5 seconds while the score lock starts at 4.
 				Invoke("ClearAnimForLastFrame",5f);
 				Invoke("ScoreCountMethod",4f);
@@ -326,12 +326,12 @@ public class PausePanel : MonoBehaviour {
 			if(!Newthrow.thrown)
 			{
 				anim3.Play("PinsIdleAnim");
-				y=true;
+				lastFrameClearArmed=true;
 			}
 			//clear
-			else if(Newthrow.thrown && y)
+			else if(Newthrow.thrown && lastFrameClearArmed)
 			{
-				y=false;
+				lastFrameClearArmed=false;
 				// The second final-frame throw clears only after a first-ball 10 without
 				// ForText20, or when counts10 reaches 10.
 				if((Counting.counts9==10 && !ScoreOnScreen.ForText20) || (Counting.counts10==10))
@@ -347,11 +347,11 @@ public class PausePanel : MonoBehaviour {
 			if(!Newthrow.thrown)
 			{
 				anim3.Play("PinsIdleAnim");
-				y=true;
+				lastFrameClearArmed=true;
 			}
-			else if(Newthrow.thrown && y)
+			else if(Newthrow.thrown && lastFrameClearArmed)
 			{
-				y=false;
+				lastFrameClearArmed=false;
 				Invoke("ClearAnimForLastFrame",5f);
 				Invoke("ScoreCountMethod",4f);
 			}
